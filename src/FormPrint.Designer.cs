@@ -10,6 +10,11 @@ namespace AldaRia.Print.Forms
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                reportDocument.Close();
+                reportDocument.Dispose();
+            }
             base.Dispose(disposing);
         }
 

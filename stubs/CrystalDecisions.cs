@@ -14,6 +14,11 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
         }
 
+        public void Close()
+        {
+            this.Data = null;
+        }
+
         public void SetDataSource(DataTable dataTable)
         {
             this.Data = dataTable;

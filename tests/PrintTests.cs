@@ -106,6 +106,10 @@ namespace AldaRia.Print.Forms.Tests
             Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
             Assert.Equal(new[] { "打印", "表", "打印", "集" }, forms.Select(f => f.Text));
             Assert.All(forms, f => Assert.True(f.Visible && !f.Modal && Shown(f) == table));
+            bool released = false;
+            ((System.ComponentModel.Component)Viewer(forms[0]).ReportSource).Disposed += (s, e) => released = true;
+            forms[0].Close();
+            Assert.True(released);
         }
 
         [Fact]
