@@ -2,7 +2,7 @@ using System.Data;
 
 namespace AldaRia.Print.Forms
 {
-    public class PrintHelper : IDalbeVan
+    public class PrintHelper : IPrintHelper
     {
         public void BindData(DataTable printData, string reportFile)
         {

@@ -98,7 +98,7 @@ namespace AldaRia.Print.Forms.Tests
         {
             DataSet set = new DataSet();
             set.Tables.Add(table);
-            IDalbeVan helper = new PrintHelper();
+            IPrintHelper helper = new PrintHelper();
             helper.BindData(table, layout);
             helper.BindData("表", table, layout);
             helper.BindData(set, layout);
@@ -115,7 +115,7 @@ namespace AldaRia.Print.Forms.Tests
         [Fact]
         public void PrintHelperOpensNoWindowOnMissingLayout()
         {
-            IDalbeVan helper = new PrintHelper();
+            IPrintHelper helper = new PrintHelper();
             Assert.Throws<ReportFileNotExistException>(() => helper.BindData("表", table, Path.Combine(dir, "b.rpt")));
             Assert.Empty(Application.OpenForms);
         }
@@ -125,7 +125,7 @@ namespace AldaRia.Print.Forms.Tests
         {
             DataSet set = new DataSet();
             set.Tables.Add(table);
-            IDalbeVan helper = new PrintHelper();
+            IPrintHelper helper = new PrintHelper();
             helper.BindData(new PrintData { Title = "", Data = table, ReportFile = layout });
             helper.BindData(new PrintData { Title = "集", Data = set, ReportFile = layout });
             helper.BindData(new PrintData { Data = "x", ReportFile = layout });

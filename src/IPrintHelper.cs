@@ -2,7 +2,7 @@ using System.Data;
 
 namespace AldaRia.Print.Forms
 {
-    public interface IDalbeVan
+    public interface IPrintHelper
     {
         void BindData(DataTable printData, string reportFile);
 
